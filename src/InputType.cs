@@ -1,0 +1,8 @@
+/// <summary>
+/// Control scheme: Keyboard or on-screen Mobile.
+/// </summary>
+public enum InputType
+{
+    Keyboard,
+    Mobile
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+/// <summary>
+/// Turns off the exhaust flame light for the first 65 Update frames, looking it up by name each
+/// frame.
+/// </summary>
+public class exhaush_disable : MonoBehaviour {
+	private int x;
+	// Update is called once per frame
+	void Update () {
+		if (x < 65) {
+			GameObject.Find ("RCCExhaustFlame").gameObject.GetComponent<Light> ().enabled = false;
+			x++;
+		}
+	}
+}
