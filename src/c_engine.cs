@@ -32,9 +32,9 @@ public class c_engine : MonoBehaviour {
     }
     RCC_CarControllerV3.WheelType wheeltype;
     public void change_wheel_type() {
-        // Only this key is prefixed with the object's name. A dropdown index above 2 keeps the
-        // layout chosen before.
-        PlayerPrefs.SetInt(this.name + "c_wheel_type", this.wheel_type.GetComponent<Dropdown>().value);
+        // Saved under the key c_launch reads. A dropdown index above 2 keeps the layout chosen
+        // before.
+        PlayerPrefs.SetInt("c_wheel_type", this.wheel_type.GetComponent<Dropdown>().value);
         if (this.wheel_type.GetComponent<Dropdown>().value == 0)
         {
             wheeltype = RCC_CarControllerV3.WheelType.RWD;

@@ -198,8 +198,7 @@ public class c_launch : MonoBehaviour
         {
             parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>().maxEngineRPM = 5000;
         }
-        // The default is written to "c_count", but the gear count is read from "count". These are
-        // separate keys.
+        // An unset gear count defaults to 5, as c_engine saves it under "c_count".
         if (PlayerPrefs.GetInt("c_count") == 0)
         {
             PlayerPrefs.SetInt("c_count", 5);
@@ -207,8 +206,7 @@ public class c_launch : MonoBehaviour
 
         }
 
-        // When "count" was never saved, totalGears becomes 0.
-        parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>().totalGears = PlayerPrefs.GetInt("count");
+        parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>().totalGears = PlayerPrefs.GetInt("c_count");
         parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>().TorqueCurve();
 
     }

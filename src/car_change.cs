@@ -7,6 +7,14 @@ public class car_change : MonoBehaviour
 
     public GameObject ins_point, parent;
 
+    /// <summary>
+    /// Brings out the saved car, so the garage and the world show the one chosen.
+    /// </summary>
+    void Start()
+    {
+        index = PlayerPrefs.GetInt("car_index");
+        change_car();
+    }
 
 
     /// <summary>

@@ -152,7 +152,7 @@ public class control_menu : MonoBehaviour {
 		car = parent.transform.GetChild (0).gameObject;
 		if (abs.GetComponent<Toggle> ().isOn) 
 		{
-			PlayerPrefs.SetInt ("abs", 0);
+			PlayerPrefs.SetInt ("abs", 1);
 			car.GetComponent<RCC_CarControllerV3> ().ABS = true;
 
 			abs1.SetActive (true);
@@ -161,7 +161,7 @@ public class control_menu : MonoBehaviour {
 
 		} else 
 		{
-			PlayerPrefs.SetInt ("abs", 1);
+			PlayerPrefs.SetInt ("abs", 0);
 			car.GetComponent<RCC_CarControllerV3> ().ABS = false;
 		}
 
@@ -179,7 +179,7 @@ public class control_menu : MonoBehaviour {
 		
 		car = parent.transform.GetChild (0).gameObject;
 		if (esp.GetComponent<Toggle> ().isOn) {
-			PlayerPrefs.SetInt ("esp", 0);
+			PlayerPrefs.SetInt ("esp", 1);
 			car.GetComponent<RCC_CarControllerV3> ().ESP = true;
 			esp1.SetActive (true);
 
@@ -187,7 +187,7 @@ public class control_menu : MonoBehaviour {
 
 		} else 
 		{
-			PlayerPrefs.SetInt ("esp", 1);
+			PlayerPrefs.SetInt ("esp", 0);
 			car.GetComponent<RCC_CarControllerV3> ().ESP = false;
 		}
 
@@ -202,7 +202,7 @@ public class control_menu : MonoBehaviour {
 
 		car = parent.transform.GetChild (0).gameObject;
 		if (tcs.GetComponent<Toggle> ().isOn) {
-			PlayerPrefs.SetInt ("tcs", 0);
+			PlayerPrefs.SetInt ("tcs", 1);
 			car.GetComponent<RCC_CarControllerV3> ().TCS = true;
 
 			tcs1.SetActive (true);
@@ -211,7 +211,7 @@ public class control_menu : MonoBehaviour {
 
 		} else 
 		{
-			PlayerPrefs.SetInt ("tcs", 1);
+			PlayerPrefs.SetInt ("tcs", 0);
 			car.GetComponent<RCC_CarControllerV3> ().TCS = false;
 		}
 
@@ -226,7 +226,7 @@ public class control_menu : MonoBehaviour {
 
 		car = parent.transform.GetChild (0).gameObject;
 		if (steer.GetComponent<Toggle> ().isOn) {
-			PlayerPrefs.SetInt ("steer", 0);
+			PlayerPrefs.SetInt ("steer", 1);
 			car.GetComponent<RCC_CarControllerV3> ().steeringHelper = true;
 
 			steer1.SetActive (true);
@@ -235,7 +235,7 @@ public class control_menu : MonoBehaviour {
 
 		} else 
 		{
-			PlayerPrefs.SetInt ("steer", 1);
+			PlayerPrefs.SetInt ("steer", 0);
 			car.GetComponent<RCC_CarControllerV3> ().steeringHelper = false;
 		}
 			
@@ -251,7 +251,7 @@ public class control_menu : MonoBehaviour {
 
 		car = parent.transform.GetChild (0).gameObject;
 		if (traction.GetComponent<Toggle> ().isOn) {
-			PlayerPrefs.SetInt ("traction", 0);
+			PlayerPrefs.SetInt ("traction", 1);
 			car.GetComponent<RCC_CarControllerV3> ().tractionHelper = true;
 
 			traction1.SetActive (true);
@@ -260,7 +260,7 @@ public class control_menu : MonoBehaviour {
 
 		} else 
 		{
-			PlayerPrefs.SetInt ("traction", 1);
+			PlayerPrefs.SetInt ("traction", 0);
 			car.GetComponent<RCC_CarControllerV3> ().tractionHelper = false;
 		}
 

@@ -20,12 +20,12 @@ public class kmh_mph : MonoBehaviour {
 	}
 
 	public void kmh(){
-		RCC_Settings.Instance.units = RCC_Settings.Units.MPH;
+		RCC_Settings.Instance.units = RCC_Settings.Units.KMH;
 		PlayerPrefs.SetInt ("unit", 0);
 
 	}
 	public void mph(){
-		RCC_Settings.Instance.units = RCC_Settings.Units.KMH;
+		RCC_Settings.Instance.units = RCC_Settings.Units.MPH;
 		PlayerPrefs.SetInt ("unit", 1);		
 	}
 }

@@ -55,7 +55,7 @@ public class language : MonoBehaviour {
 	void Start () {
 		
 		// 1 selects Turkish. Anything else, including unset, selects English.
-		if (PlayerPrefs.GetInt ("language") == 1) {
+		if (PlayerPrefs.GetInt ("dil") == 1) {
 			turkce ();
 		} else {
 			english ();
@@ -66,13 +66,13 @@ public class language : MonoBehaviour {
 	/// Saves the choice only. Labels keep whatever text they currently show.
 	/// </summary>
 	public void english(){
-		PlayerPrefs.SetInt ("language", 0);
+		PlayerPrefs.SetInt ("dil", 0);
 	}
 	/// <summary>
 	/// Saves the choice and overwrites each assigned label with its Turkish text.
 	/// </summary>
 	public void turkce(){
-		PlayerPrefs.SetInt ("language", 1);
+		PlayerPrefs.SetInt ("dil", 1);
 		go.GetComponent<Text>().text = "BASLA";
 		cars.GetComponent<Text>().text = "ARABALAR";
 		tuning.GetComponent<Text>().text = "MODIFIYE";
