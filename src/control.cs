@@ -8,7 +8,7 @@ public class control : MonoBehaviour
 
 	void Start()
 	{
-
+		control_check();
 	}
 
 	public void steer()
