@@ -75,13 +75,14 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Destroys the scene's objects and has the start build scene N; the objects' callbacks
-        /// begin once it is built.
+        /// Destroys the scene's objects and its skybox setting and has the start build scene N; the
+        /// objects' callbacks begin once it is built.
         /// </summary>
         public static void Load(int index)
         {
             foreach (GameObject o in scene) o.inScene = false;
             scene.Clear();
+            RenderSettings.skybox = null;
             SceneManager.active = index;
             loading = true;
             try { build(index); }
@@ -141,7 +142,6 @@ namespace UnityEngine
                     Call(b, "OnTriggerStay", other);
                 }
             }
-            LoadPending();
         }
 
         static bool Runs(Behaviour b)
