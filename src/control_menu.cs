@@ -168,12 +168,12 @@ public class control_menu : MonoBehaviour {
 		
 	}
 	/// <summary>
-	/// Only saves the ABS strength. ABSThreshold on the car is set from this value only in Start.
+	/// Saves the ABS strength and hands it to the car at once, as Start does with the saved value.
 	/// </summary>
 	public void abss2(){
 		car = parent.transform.GetChild (0).gameObject;
 		PlayerPrefs.SetFloat ("abss", abs1.GetComponent<Slider>().value);
-
+		car.GetComponent<RCC_CarControllerV3> ().ABSThreshold = PlayerPrefs.GetFloat ("abss");
 	}
 	public void espp1(){
 		
@@ -196,7 +196,7 @@ public class control_menu : MonoBehaviour {
 	public void espp2(){
 		car = parent.transform.GetChild (0).gameObject;
 		PlayerPrefs.SetFloat ("espp", esp1.GetComponent<Slider>().value);
-
+		car.GetComponent<RCC_CarControllerV3> ().ESPStrength = PlayerPrefs.GetFloat ("espp");
 	}
 	public void tcss1(){
 
@@ -220,7 +220,7 @@ public class control_menu : MonoBehaviour {
 	public void tcss2(){
 		car = parent.transform.GetChild (0).gameObject;
 		PlayerPrefs.SetFloat ("tcss", tcs1.GetComponent<Slider>().value);
-
+		car.GetComponent<RCC_CarControllerV3> ().TCSStrength = PlayerPrefs.GetFloat ("tcss");
 	}
 	public void steerr1(){
 
@@ -244,7 +244,7 @@ public class control_menu : MonoBehaviour {
 	public void steerr2(){
 		car = parent.transform.GetChild (0).gameObject;
 		PlayerPrefs.SetFloat ("steerr", steer1.GetComponent<Slider>().value);
-
+		car.GetComponent<RCC_CarControllerV3> ().steerHelperStrength = PlayerPrefs.GetFloat ("steerr");
 
 	}
 	public void tractionn1(){
@@ -269,7 +269,7 @@ public class control_menu : MonoBehaviour {
 	public void tractionn2(){
 		car = parent.transform.GetChild (0).gameObject;
 		PlayerPrefs.SetFloat ("tractionn", traction1.GetComponent<Slider>().value);
-
+		car.GetComponent<RCC_CarControllerV3> ().tractionHelperStrength = PlayerPrefs.GetFloat ("tractionn");
 
 	}
 

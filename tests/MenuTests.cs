@@ -176,6 +176,7 @@ public class MenuTests : Scenes
     {
         Run("set abs on", "call control_menu abss1", "set abs1 0.5", "call control_menu abss2", "set traction on", "call control_menu tractionn1", "set max 20", "call control_menu maxx");
         Assert.True(Car().ABS);
+        Assert.Equal(0.5f, Car().ABSThreshold);
         Assert.True(Car().tractionHelper);
         Assert.Equal(20, Car().highspeedsteerAngle);
         Run("load 0");
