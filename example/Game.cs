@@ -135,7 +135,7 @@ public class Game
             Carrying(Obj("tire_angle"));
             Obj("Cam").AddComponent<OrbitCamera>();
             Obj("canvas").AddComponent<DriftManager>();
-            foreach (string panel in new[] { "cars", "set", "tun", "go" }) Obj(panel).SetActive(false);
+            foreach (string panel in new[] { "cars", "set", "tun", "go" }) Off(panel);
         }
         else
         {
