@@ -347,6 +347,8 @@ public class MenuTests : Scenes
         Assert.Equal(RCC_CarControllerV3.WheelType.AWD, Car()._wheelTypeChoise);
         Assert.Equal(7500, Car().maxEngineRPM);
         Assert.Equal(0.25f, Car().FrontRightWheelCollider.GetComponent<WheelCollider>().suspensionDistance);
+        Run("load 0");
+        Assert.Equal(0, PlayerPrefs.GetInt("create_menu"));
     }
 
     [Fact]
