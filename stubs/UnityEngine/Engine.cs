@@ -119,7 +119,7 @@ namespace UnityEngine
         /// Loads the scene that SceneManager.LoadScene asked for, tells its objects, and runs its
         /// first frame.
         /// </summary>
-        public static void LoadPending()
+        static void LoadPending()
         {
             int index = SceneManager.pending;
             if (index < 0) return;
