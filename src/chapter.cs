@@ -110,6 +110,7 @@ public class chapter : MonoBehaviour{
 	public void chapter18(){
 		PlayerPrefs.SetInt ("chapter", 18);
 		PlayerPrefs.SetInt ("minute", 100);
+		PlayerPrefs.SetInt ("second", 0);
 		PlayerPrefs.SetInt ("driftgoal", 80000);
 		PlayerPrefs.SetInt ("driftmode", 1);
 	}
