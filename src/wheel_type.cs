@@ -16,31 +16,31 @@ public class wheel_type : MonoBehaviour
         // A car not listed keeps the previous index, 0 on first use.
         if (parent.transform.GetChild(0).gameObject.name == "1-m3(Clone)")
         {
-            index=PlayerPrefs.GetInt("1-m3-wheel-type");
+            index=PlayerPrefs.GetInt("1-m3(Clone)wheel_type");
         }
         else if (parent.transform.GetChild(0).gameObject.name == "2-m3(Clone)")
         {
-            index = PlayerPrefs.GetInt("2-m3-wheel-type");
+            index = PlayerPrefs.GetInt("2-m3(Clone)wheel_type");
         }
         else if (parent.transform.GetChild(0).gameObject.name == "3-m3(Clone)")
         {
-            index = PlayerPrefs.GetInt("3-m3-wheel-type");
+            index = PlayerPrefs.GetInt("3-m3(Clone)wheel_type");
         }
         else if (parent.transform.GetChild(0).gameObject.name == "5-m4(Clone)")
         {
-            index = PlayerPrefs.GetInt("5-m4-wheel-type");
+            index = PlayerPrefs.GetInt("5-m4(Clone)wheel_type");
         }
         else if (parent.transform.GetChild(0).gameObject.name == "6-m5(Clone)")
         {
-            index = PlayerPrefs.GetInt("6-m5-wheel-type");
+            index = PlayerPrefs.GetInt("6-m5(Clone)wheel_type");
         }
         else if (parent.transform.GetChild(0).gameObject.name == "7-m5(Clone)")
         {
-            index = PlayerPrefs.GetInt("7-m5-wheel-type");
+            index = PlayerPrefs.GetInt("7-m5(Clone)wheel_type");
         }
         else if (parent.transform.GetChild(0).gameObject.name == "16-z4(Clone)")
         {
-            index = PlayerPrefs.GetInt("16-z4-wheel-type");
+            index = PlayerPrefs.GetInt("16-z4(Clone)wheel_type");
         }
         // Setting value may already raise the dropdown's change event; change_type is called
         // anyway so the car is updated.
@@ -71,37 +71,37 @@ public class wheel_type : MonoBehaviour
         // Only cars listed here save their choice or have it applied.
         if (parent.transform.GetChild(0).gameObject.name == "1-m3(Clone)")
         {
-            PlayerPrefs.SetInt("1-m3-wheel-type", index);
+            PlayerPrefs.SetInt("1-m3(Clone)wheel_type", index);
             parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise = wheeltype;
         }
         else if (parent.transform.GetChild(0).gameObject.name == "2-m3(Clone)")
         {
-            PlayerPrefs.SetInt("2-m3-wheel-type", index);
+            PlayerPrefs.SetInt("2-m3(Clone)wheel_type", index);
             parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise = wheeltype;
         }
         else if (parent.transform.GetChild(0).gameObject.name == "3-m3(Clone)")
         {
-            PlayerPrefs.SetInt("3-m3-wheel-type", index);
+            PlayerPrefs.SetInt("3-m3(Clone)wheel_type", index);
             parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise = wheeltype;
         }
         else if (parent.transform.GetChild(0).gameObject.name == "5-m4(Clone)")
         {
-            PlayerPrefs.SetInt("5-m4-wheel-type", index);
+            PlayerPrefs.SetInt("5-m4(Clone)wheel_type", index);
             parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise = wheeltype;
         }
         else if (parent.transform.GetChild(0).gameObject.name == "6-m5(Clone)")
         {
-            PlayerPrefs.SetInt("6-m5-wheel-type", index);
+            PlayerPrefs.SetInt("6-m5(Clone)wheel_type", index);
             parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise = wheeltype;
         }
         else if (parent.transform.GetChild(0).gameObject.name == "7-m5(Clone)")
         {
-            PlayerPrefs.SetInt("7-m5-wheel-type", index);
+            PlayerPrefs.SetInt("7-m5(Clone)wheel_type", index);
             parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise = wheeltype;
         }
         else if (parent.transform.GetChild(0).gameObject.name == "16-z4(Clone)")
         {
-            PlayerPrefs.SetInt("16-z4-wheel-type", index);
+            PlayerPrefs.SetInt("16-z4(Clone)wheel_type", index);
             parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise = wheeltype;
         }
     }

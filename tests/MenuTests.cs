@@ -193,13 +193,16 @@ public class MenuTests : Scenes
     }
 
     [Fact]
-    public void Drive_type_per_car_is_set_and_saved_for_that_car()
+    public void Drive_type_per_car_is_set_and_saved_for_that_car_into_the_world()
     {
-        Run("set dropdown 1", "call wheel_type change_type");
-        Assert.Equal(RCC_CarControllerV3.WheelType.FWD, Car()._wheelTypeChoise);
-        Assert.Equal(1, PlayerPrefs.GetInt("1-m3-wheel-type"));
+        Run("set dropdown 2", "call wheel_type change_type");
+        Assert.Equal(RCC_CarControllerV3.WheelType.AWD, Car()._wheelTypeChoise);
         Run("set car_change.index 6", "call car_change change_car", "call wheel_type Start");
         Assert.Equal(RCC_CarControllerV3.WheelType.RWD, Car()._wheelTypeChoise);
+        Run("set car_change.index 0", "call car_change change_car");
+        ToWorld();
+        Run("frames 1");
+        Assert.Equal(RCC_CarControllerV3.WheelType.AWD, Car()._wheelTypeChoise);
     }
 
     [Fact]
