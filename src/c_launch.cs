@@ -280,8 +280,9 @@ public class c_launch : MonoBehaviour
 
 
         }
-        // JointSpring is a struct. Only the field set here changes; the other fields remain at
-        // their default values.
+        // JointSpring is a struct. Only the field set here changes; the other fields keep the
+        // collider's own values.
+        fspring = car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring;
         fspring.spring = PlayerPrefs.GetFloat("c_f_sus_spring");
         car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = fspring;
 
@@ -291,6 +292,7 @@ public class c_launch : MonoBehaviour
         {
             PlayerPrefs.SetFloat("c_r_sus_spring", 35000);
         }
+        rspring = car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring;
         rspring.spring = PlayerPrefs.GetFloat("c_r_sus_spring");
         car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = rspring;
 

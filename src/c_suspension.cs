@@ -104,7 +104,8 @@ public class c_suspension : MonoBehaviour
         }
 
         // Only the spring or damper value being set is taken from prefs. The other fields of the
-        // struct keep the default from the field declaration.
+        // struct keep the collider's own values.
+        fspring = car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring;
         fspring.spring = PlayerPrefs.GetFloat("c_f_sus_spring");
 
         car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = fspring;
@@ -123,6 +124,7 @@ public class c_suspension : MonoBehaviour
 
         }
 
+        rspring = car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring;
         rspring.spring = PlayerPrefs.GetFloat("c_r_sus_spring");
 
         car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = rspring;

@@ -271,14 +271,16 @@ public class prefs : MonoBehaviour
 
         if (PlayerPrefs.GetFloat(name + "f_sus_spring") == 0) { PlayerPrefs.SetFloat(name + "f_sus_spring", 35000); }
         // JointSpring is a struct, so each collider receives a copy. Spring and damper both live
-        // in fspring, which is reassigned after each change so the wheels carry both. On the first
-        // pass the damper is 0 until the damper step below assigns it again.
+        // in fspring, which starts from the collider's own spring and is reassigned after each
+        // change so the wheels carry both.
+        fspring = car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring;
         fspring.spring = PlayerPrefs.GetFloat(name + "f_sus_spring");
         car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = fspring;
         car.GetComponent<RCC_CarControllerV3>().FrontRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = fspring;
 
 
         if (PlayerPrefs.GetFloat(name + "r_sus_spring") == 0) { PlayerPrefs.SetFloat(name + "r_sus_spring", 35000); }
+        rspring = car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring;
         rspring.spring = PlayerPrefs.GetFloat(name + "r_sus_spring");
         car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = rspring;
         car.GetComponent<RCC_CarControllerV3>().RearRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = rspring;

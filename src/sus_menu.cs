@@ -59,13 +59,15 @@ public class sus_menu : MonoBehaviour
         if (PlayerPrefs.GetFloat(name + "f_sus_spring") == 0) { PlayerPrefs.SetFloat(name + "f_sus_spring", 35000); }
         // Spring and damper share one JointSpring struct per axle. The collider gets a copy, so
         // the struct is assigned again after each part changes, and the handlers below keep
-        // whatever the other part already holds.
+        // whatever the other part already holds. Both start from the collider's own spring.
+        fspring = car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring;
         fspring.spring = PlayerPrefs.GetFloat(name + "f_sus_spring");
         car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = fspring;
         car.GetComponent<RCC_CarControllerV3>().FrontRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = fspring;
 
 
         if (PlayerPrefs.GetFloat(name + "r_sus_spring") == 0) { PlayerPrefs.SetFloat(name + "r_sus_spring", 35000); }
+        rspring = car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring;
         rspring.spring = PlayerPrefs.GetFloat(name + "r_sus_spring");
         car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = rspring;
         car.GetComponent<RCC_CarControllerV3>().RearRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = rspring;

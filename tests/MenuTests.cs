@@ -164,7 +164,7 @@ public class MenuTests : Scenes
         Assert.All(new[] { car.FrontLeftWheelCollider, car.FrontRightWheelCollider }, w => Assert.Equal(0.2f, w.GetComponent<WheelCollider>().suspensionDistance));
         Assert.All(new[] { car.RearLeftWheelCollider, car.RearRightWheelCollider }, w => Assert.Equal(2.7f, w.camber));
         Assert.All(new[] { car.RearLeftWheelCollider, car.RearRightWheelCollider }, w => Assert.Equal(40000, w.GetComponent<WheelCollider>().suspensionSpring.spring));
-        Assert.All(new[] { car.FrontLeftWheelCollider, car.FrontRightWheelCollider }, w => Assert.Equal(new JointSpring { spring = 35000, damper = 3000 }, w.GetComponent<WheelCollider>().suspensionSpring));
+        Assert.All(new[] { car.FrontLeftWheelCollider, car.FrontRightWheelCollider }, w => Assert.Equal(new JointSpring { spring = 35000, damper = 3000, targetPosition = 0.5f }, w.GetComponent<WheelCollider>().suspensionSpring));
         Assert.Equal(0.2f, PlayerPrefs.GetFloat("1-m3(Clone)f_sus_distance"));
         Assert.Equal(2, PlayerPrefs.GetInt("1-m3(Clone)r_camber"));
         Assert.Equal(40000, PlayerPrefs.GetFloat("1-m3(Clone)r_sus_spring"));
@@ -339,6 +339,8 @@ public class MenuTests : Scenes
         Run("set cutter off", "call c_engine change_cutter", "set count 3", "call c_engine change_count", "set wheel_type 2", "call c_engine change_wheel_type", "set fdis 0.25", "call c_suspension fdiss");
         Assert.Equal(new[] { 1, 3, 2 }, new[] { "c_cutter", "c_count", "c_wheel_type" }.Select(PlayerPrefs.GetInt));
         Assert.Equal(0.25f, PlayerPrefs.GetFloat("c_f_sus_distance"));
+        Run("set rspr 30000", "call c_suspension rsprr");
+        Assert.Equal(new JointSpring { spring = 30000, damper = 4500, targetPosition = 0.5f }, Car().RearLeftWheelCollider.GetComponent<WheelCollider>().suspensionSpring);
         for (int i = 0; i < 12; i++) Run("call c_engine e_torque_up", "call c_engine lowest_rpm_down");
         Assert.Equal(new[] { "10000\n", "250\n" }, new[] { TextOf("etorque"), TextOf("LowestRpmText") });
         Run("call c_engine lowest_rpm_up");
@@ -350,6 +352,7 @@ public class MenuTests : Scenes
         Assert.Equal(RCC_CarControllerV3.WheelType.AWD, Car()._wheelTypeChoise);
         Assert.Equal(7500, Car().maxEngineRPM);
         Assert.Equal(0.25f, Car().FrontRightWheelCollider.GetComponent<WheelCollider>().suspensionDistance);
+        Assert.Equal(new JointSpring { spring = 30000, damper = 4500, targetPosition = 0.5f }, Car().RearRightWheelCollider.GetComponent<WheelCollider>().suspensionSpring);
         Run("load 0");
         Assert.Equal(0, PlayerPrefs.GetInt("create_menu"));
     }

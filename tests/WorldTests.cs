@@ -20,7 +20,7 @@ public class WorldTests : Scenes
         RCC_CarControllerV3 car = Car();
         Assert.Equal("5-m4(Clone)", car.name);
         Assert.Equal(0.3f, car.FrontLeftWheelCollider.GetComponent<WheelCollider>().suspensionDistance);
-        Assert.Equal(new JointSpring { spring = 50000, damper = 4500 }, car.FrontRightWheelCollider.GetComponent<WheelCollider>().suspensionSpring);
+        Assert.Equal(new JointSpring { spring = 50000, damper = 4500, targetPosition = 0.5f }, car.FrontRightWheelCollider.GetComponent<WheelCollider>().suspensionSpring);
         Assert.Equal(3, car.FrontRightWheelCollider.camber);
         Assert.Equal(RCC_CarControllerV3.WheelType.FWD, car._wheelTypeChoise);
         Assert.Equal(new[] { 7500f, 6f, 25f, 0.25f }, new[] { car.maxEngineRPM, car.totalGears, car.highspeedsteerAngle, car.ESPStrength });

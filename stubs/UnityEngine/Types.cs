@@ -105,18 +105,21 @@ namespace UnityEngine
 
     public struct JointSpring
     {
-        public float spring, damper;
+        public float spring, damper, targetPosition;
 
         public override string ToString()
         {
-            return string.Format(CultureInfo.InvariantCulture, "(spring {0:0.##}, damper {1:0.##})", spring, damper);
+            return string.Format(CultureInfo.InvariantCulture, "(spring {0:0.##}, damper {1:0.##}, targetPosition {2:0.##})", spring, damper, targetPosition);
         }
     }
 
     public class WheelCollider : Collider
     {
         public float suspensionDistance;
-        public JointSpring suspensionSpring;
+        /// <summary>
+        /// A new wheel collider's spring: rest at the middle of its travel.
+        /// </summary>
+        public JointSpring suspensionSpring = new JointSpring { spring = 35000, damper = 4500, targetPosition = 0.5f };
     }
 
     public class ParticleSystem : Component
