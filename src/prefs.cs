@@ -247,6 +247,7 @@ public class prefs : MonoBehaviour
     void xx1()
     {
         car = parent.transform.GetChild(0).gameObject;
+        name = car.name;
         if (PlayerPrefs.GetFloat(name + "f_sus_distance") == 0) { PlayerPrefs.SetFloat(name + "f_sus_distance", 0.135f); }
         car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionDistance = PlayerPrefs.GetFloat(name + "f_sus_distance");
         car.GetComponent<RCC_CarControllerV3>().FrontRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionDistance = PlayerPrefs.GetFloat(name + "f_sus_distance");

@@ -201,7 +201,6 @@ public class MenuTests : Scenes
         Assert.Equal(RCC_CarControllerV3.WheelType.RWD, Car()._wheelTypeChoise);
         Run("set car_change.index 0", "call car_change change_car");
         ToWorld();
-        Run("frames 1");
         Assert.Equal(RCC_CarControllerV3.WheelType.AWD, Car()._wheelTypeChoise);
     }
 
