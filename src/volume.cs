@@ -16,7 +16,7 @@ public class volume : MonoBehaviour
     void Start()
     {
         //Checking if game is muted and updating the value of master
-        if (PlayerPrefs.GetFloat("sound_mute")==0)
+        if (PlayerPrefs.GetFloat("sound_mute", 1)==0)
         {
             master.GetComponent<Toggle>().isOn = true;
         }

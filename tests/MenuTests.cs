@@ -224,6 +224,8 @@ public class MenuTests : Scenes
     [Fact]
     public void Mute_silences_and_hides_the_sliders_and_the_music_level_reaches_the_world()
     {
+        Assert.Equal(1, AudioListener.volume);
+        Assert.True(game.Find("music").activeSelf);
         Run("set master off", "call volume mute");
         Assert.Equal(1, AudioListener.volume);
         Assert.True(game.Find("music").activeSelf);

@@ -164,7 +164,8 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Saved values, kept in memory; a missing key, or one saved as the other kind, reads 0.
+    /// Saved values, kept in memory; a missing key, or one saved as the other kind, reads 0 or the
+    /// default given.
     /// </summary>
     public static class PlayerPrefs
     {
@@ -177,7 +178,12 @@ namespace UnityEngine
 
         public static float GetFloat(string key)
         {
-            return values.TryGetValue(key, out object value) && value is float f ? f : 0f;
+            return GetFloat(key, 0f);
+        }
+
+        public static float GetFloat(string key, float defaultValue)
+        {
+            return values.TryGetValue(key, out object value) && value is float f ? f : defaultValue;
         }
 
         public static void SetInt(string key, int value)
