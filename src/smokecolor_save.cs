@@ -20,6 +20,7 @@ public class smokecolor_save : MonoBehaviour
     {
         color = color_material.color;
         parent = GameObject.Find("parent").gameObject;
+        x = 0;
     }
 
     void Start()
@@ -33,8 +34,8 @@ public class smokecolor_save : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Applies the colour only for the first 30 frames, long enough for the car under parent to
-        // exist; later changes need x reset.
+        // Applies the colour for 30 frames, long enough for the car under parent to exist; a load,
+        // a new car or a new colour starts them again.
         if(x < 30)
         {
             parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.transform.GetChild(0).GetComponent<ParticleSystem>().startColor = color;
@@ -49,6 +50,7 @@ public class smokecolor_save : MonoBehaviour
     {
         color = color_material.color;
         car = parent.transform.GetChild(0).gameObject;
+        x = 0;
     }
 
     public void changecolor()
@@ -57,6 +59,7 @@ public class smokecolor_save : MonoBehaviour
         // used.
         color_material.color = Random.ColorHSV();
         color = color_material.color;
+        x = 0;
 
 
 

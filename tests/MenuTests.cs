@@ -110,12 +110,20 @@ public class MenuTests : Scenes
     [Fact]
     public void Smoke_colour_reaches_the_four_wheel_particles()
     {
-        Run("call smokecolor_save changecolor");
+        Run("frames 30", "call smokecolor_save changecolor");
         Color colour = Of<smokecolor_save>("smokecolor_save").color_material.color;
         Assert.NotEqual(Color.white, colour);
+        Assert.All(Smokes(), smoke => Assert.Equal(colour, smoke.startColor));
+        Run("frames 30", "set car_change.index 3", "call car_change change_car");
+        Run("call smokecolor_save changecar");
+        Assert.All(Smokes(), smoke => Assert.Equal(colour, smoke.startColor));
+    }
+
+    ParticleSystem[] Smokes()
+    {
         RCC_CarControllerV3 car = Car();
         RCC_WheelCollider[] wheels = { car.FrontLeftWheelCollider, car.FrontRightWheelCollider, car.RearLeftWheelCollider, car.RearRightWheelCollider };
-        Assert.All(wheels, w => Assert.Equal(colour, w.transform.GetChild(0).GetComponent<ParticleSystem>().startColor));
+        return wheels.Select(w => w.transform.GetChild(0).GetComponent<ParticleSystem>()).ToArray();
     }
 
     [Fact]
