@@ -114,8 +114,7 @@ public class MenuTests : Scenes
         Color colour = Of<smokecolor_save>("smokecolor_save").color_material.color;
         Assert.NotEqual(Color.white, colour);
         Assert.All(Smokes(), smoke => Assert.Equal(colour, smoke.startColor));
-        Run("frames 30", "set car_change.index 3", "call car_change change_car");
-        Run("call smokecolor_save changecar");
+        Run("frames 30", "set car_change.index 3", "call car_change change_car", "call smokecolor_save changecar");
         Assert.All(Smokes(), smoke => Assert.Equal(colour, smoke.startColor));
     }
 
