@@ -56,13 +56,13 @@ public class c_launch : MonoBehaviour
         {
             // After each group of settings the torque curve is rebuilt, so changes to gears and
             // RPM reach the car controller.
-            xx1();
+            apply_suspension();
             parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>().TorqueCurve();
-            xx2();
+            apply_nitro_turbo();
             parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>().TorqueCurve();
-            xx3();
+            apply_drivetrain();
             parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>().TorqueCurve();
-            xx4();
+            apply_steering_aids();
             parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>().TorqueCurve();
             x++;
         }
@@ -74,7 +74,7 @@ public class c_launch : MonoBehaviour
     /// Steering angle and driving aids. A stored 0 means "not set", so it is replaced with a
     /// default and written back.
     /// </summary>
-    void xx4()
+    void apply_steering_aids()
     {
         car = parent.transform.GetChild(0).gameObject;
 
@@ -162,7 +162,7 @@ public class c_launch : MonoBehaviour
     /// <summary>
     /// Drive type, rev limit and gear count.
     /// </summary>
-    void xx3()
+    void apply_drivetrain()
     {
         // Any value other than 0, 1 or 2 leaves wheeltype at its last value, which starts as the
         // enum's default.
@@ -210,7 +210,7 @@ public class c_launch : MonoBehaviour
         parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>().TorqueCurve();
 
     }
-    void xx2()
+    void apply_nitro_turbo()
     {
         car = parent.transform.GetChild(0).gameObject;
         // These flags are inverted: a stored 0, which is also the value when the key is absent,
@@ -239,7 +239,7 @@ public class c_launch : MonoBehaviour
     /// Suspension and camber. The keys match the ones c_suspension writes, so changes made in the
     /// panel are applied here.
     /// </summary>
-    void xx1()
+    void apply_suspension()
     {
 
 

@@ -42,13 +42,13 @@ public class prefs : MonoBehaviour
         if (PlayerPrefs.GetInt("create_menu") == 0 && x < 61)
         {
 
-            xx1();
+            apply_suspension();
             parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>().TorqueCurve();
-            xx2();
+            apply_nitro_turbo();
             parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>().TorqueCurve();
-            xx3();
+            apply_drivetrain();
             parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>().TorqueCurve();
-            xx4();
+            apply_steering_aids();
             parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>().TorqueCurve();
             x++;
 
@@ -64,7 +64,7 @@ public class prefs : MonoBehaviour
 
 
 
-    void xx4()
+    void apply_steering_aids()
     {
         car = parent.transform.GetChild(0).gameObject;
 
@@ -163,7 +163,7 @@ public class prefs : MonoBehaviour
 
     }
 
-    void xx3()
+    void apply_drivetrain()
     {
         // wheel_type 0 maps to RWD, 1 to FWD and 2 to AWD. Any other value keeps the previous
         // wheeltype.
@@ -215,7 +215,7 @@ public class prefs : MonoBehaviour
 
     }
 
-    void xx2()
+    void apply_nitro_turbo()
     {
         car = parent.transform.GetChild(0).gameObject;
         // These flags are inverted: 0, including unset, turns nitro and turbo on, and any other
@@ -244,7 +244,7 @@ public class prefs : MonoBehaviour
     /// Applies per-car suspension travel, camber, springs and dampers. The defaults are travel
     /// 0.135, spring 35000, damper 4500 and camber 0.
     /// </summary>
-    void xx1()
+    void apply_suspension()
     {
         car = parent.transform.GetChild(0).gameObject;
         name = car.name;
