@@ -12,7 +12,7 @@ public class c_launch : MonoBehaviour
 
     public GameObject parent;
 
-    private string name;
+    private string car_name;
 
     private GameObject car;
 
@@ -184,7 +184,7 @@ public class c_launch : MonoBehaviour
         parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise = wheeltype;
 
 
-        name = parent.transform.GetChild(0).gameObject.name;
+        car_name = parent.transform.GetChild(0).gameObject.name;
 
 
 

@@ -18,7 +18,7 @@ public class c_suspension : MonoBehaviour
 
 
 
-    private string name;
+    private string car_name;
 
 
 
@@ -177,21 +177,21 @@ public class c_suspension : MonoBehaviour
 
 
 
-        // The sliders read keys with name as a prefix, while the values above are stored under the
-        // plain keys. name is never assigned in this class.
-        fdis.GetComponent<Slider>().value = PlayerPrefs.GetFloat(name + "c_f_sus_distance");
+        // The sliders read keys with car_name as a prefix, while the values above are stored under
+        // the plain keys. car_name is never assigned in this class.
+        fdis.GetComponent<Slider>().value = PlayerPrefs.GetFloat(car_name + "c_f_sus_distance");
 
-        rdis.GetComponent<Slider>().value = PlayerPrefs.GetFloat(name + "c_r_sus_distance");
+        rdis.GetComponent<Slider>().value = PlayerPrefs.GetFloat(car_name + "c_r_sus_distance");
 
-        fspr.GetComponent<Slider>().value = PlayerPrefs.GetFloat(name + "c_f_sus_spring");
+        fspr.GetComponent<Slider>().value = PlayerPrefs.GetFloat(car_name + "c_f_sus_spring");
 
-        rspr.GetComponent<Slider>().value = PlayerPrefs.GetFloat(name + "c_r_sus_spring");
+        rspr.GetComponent<Slider>().value = PlayerPrefs.GetFloat(car_name + "c_r_sus_spring");
 
-        fdam.GetComponent<Slider>().value = PlayerPrefs.GetFloat(name + "c_f_sus_damper");
+        fdam.GetComponent<Slider>().value = PlayerPrefs.GetFloat(car_name + "c_f_sus_damper");
 
 
 
-        rdam.GetComponent<Slider>().value = PlayerPrefs.GetFloat(name + "c_r_sus_damper");
+        rdam.GetComponent<Slider>().value = PlayerPrefs.GetFloat(car_name + "c_r_sus_damper");
 
 
 

@@ -16,13 +16,13 @@ public class engine_menu : MonoBehaviour {
 	public GameObject count_text;
 
 	private RCC_CarControllerV3.WheelType wheeltype;
-	private string name;
+	private string car_name;
 
 	public void Start(){
 
 		// The car's object name prefixes the drive-layout key, so each car keeps its own layout,
 		// e.g. "Car1wheel_type".
-		name = parent.transform.GetChild (0).gameObject.name;
+		car_name = parent.transform.GetChild (0).gameObject.name;
 
 		// 1 gives a 7500 rpm maximum with the toggle off. Anything else, including unset, gives
 		// 5450 rpm with the toggle on.
@@ -37,12 +37,12 @@ public class engine_menu : MonoBehaviour {
 
 		}
 
-		wheel_type.GetComponent<Dropdown>().value = PlayerPrefs.GetInt (name + "wheel_type");
+		wheel_type.GetComponent<Dropdown>().value = PlayerPrefs.GetInt (car_name + "wheel_type");
 
 
 		// Dropdown index 0, 1, 2 maps to RWD, FWD, AWD. Any other stored value leaves wheeltype as
 		// it was.
-		switch (PlayerPrefs.GetInt (name + "wheel_type")) 
+		switch (PlayerPrefs.GetInt (car_name + "wheel_type")) 
 		{
 		case 0:
 			wheeltype = RCC_CarControllerV3.WheelType.RWD;
@@ -81,7 +81,7 @@ public class engine_menu : MonoBehaviour {
 
 	public void change_wheel_type(){
 		// The key uses the name captured in Start, so Start must have run before this handler.
-		PlayerPrefs.SetInt (name + "wheel_type", this.wheel_type.GetComponent<Dropdown> ().value);
+		PlayerPrefs.SetInt (car_name + "wheel_type", this.wheel_type.GetComponent<Dropdown> ().value);
 
 		if (this.wheel_type.GetComponent<Dropdown> ().value == 0) {
 			wheeltype = RCC_CarControllerV3.WheelType.RWD;

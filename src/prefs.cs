@@ -11,7 +11,7 @@ public class prefs : MonoBehaviour
 
 
     public GameObject parent;
-    string name;
+    string car_name;
     GameObject car;
     JointSpring fspring;
     JointSpring rspring;
@@ -167,7 +167,7 @@ public class prefs : MonoBehaviour
     {
         // wheel_type 0 maps to RWD, 1 to FWD and 2 to AWD. Any other value keeps the previous
         // wheeltype.
-        switch (PlayerPrefs.GetInt(name + "wheel_type"))
+        switch (PlayerPrefs.GetInt(car_name + "wheel_type"))
         {
             case 0:
                 wheeltype = RCC_CarControllerV3.WheelType.RWD;
@@ -183,7 +183,7 @@ public class prefs : MonoBehaviour
 
         parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>()._wheelTypeChoise = wheeltype;
 
-        name = parent.transform.GetChild(0).gameObject.name;
+        car_name = parent.transform.GetChild(0).gameObject.name;
 
 
 
@@ -247,54 +247,54 @@ public class prefs : MonoBehaviour
     void apply_suspension()
     {
         car = parent.transform.GetChild(0).gameObject;
-        name = car.name;
-        if (PlayerPrefs.GetFloat(name + "f_sus_distance") == 0) { PlayerPrefs.SetFloat(name + "f_sus_distance", 0.135f); }
-        car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionDistance = PlayerPrefs.GetFloat(name + "f_sus_distance");
-        car.GetComponent<RCC_CarControllerV3>().FrontRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionDistance = PlayerPrefs.GetFloat(name + "f_sus_distance");
+        car_name = car.name;
+        if (PlayerPrefs.GetFloat(car_name + "f_sus_distance") == 0) { PlayerPrefs.SetFloat(car_name + "f_sus_distance", 0.135f); }
+        car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionDistance = PlayerPrefs.GetFloat(car_name + "f_sus_distance");
+        car.GetComponent<RCC_CarControllerV3>().FrontRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionDistance = PlayerPrefs.GetFloat(car_name + "f_sus_distance");
 
 
-        if (PlayerPrefs.GetFloat(name + "r_sus_distance") == 0) { PlayerPrefs.SetFloat(name + "r_sus_distance", 0.135f); }
-        car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionDistance = PlayerPrefs.GetFloat(name + "r_sus_distance");
-        car.GetComponent<RCC_CarControllerV3>().RearRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionDistance = PlayerPrefs.GetFloat(name + "r_sus_distance");
+        if (PlayerPrefs.GetFloat(car_name + "r_sus_distance") == 0) { PlayerPrefs.SetFloat(car_name + "r_sus_distance", 0.135f); }
+        car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionDistance = PlayerPrefs.GetFloat(car_name + "r_sus_distance");
+        car.GetComponent<RCC_CarControllerV3>().RearRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionDistance = PlayerPrefs.GetFloat(car_name + "r_sus_distance");
 
 
 
         // Camber is stored as an int, so only whole values come back from prefs.
-        car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<RCC_WheelCollider>().camber = PlayerPrefs.GetInt(name + "f_camber");
-        car.GetComponent<RCC_CarControllerV3>().FrontRightWheelCollider.gameObject.GetComponent<RCC_WheelCollider>().camber = PlayerPrefs.GetInt(name + "f_camber");
+        car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<RCC_WheelCollider>().camber = PlayerPrefs.GetInt(car_name + "f_camber");
+        car.GetComponent<RCC_CarControllerV3>().FrontRightWheelCollider.gameObject.GetComponent<RCC_WheelCollider>().camber = PlayerPrefs.GetInt(car_name + "f_camber");
 
-        car.GetComponent<RCC_CarControllerV3>().RearRightWheelCollider.gameObject.GetComponent<RCC_WheelCollider>().camber = PlayerPrefs.GetInt(name + "r_camber");
-        car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<RCC_WheelCollider>().camber = PlayerPrefs.GetInt(name + "r_camber");
-
-
+        car.GetComponent<RCC_CarControllerV3>().RearRightWheelCollider.gameObject.GetComponent<RCC_WheelCollider>().camber = PlayerPrefs.GetInt(car_name + "r_camber");
+        car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<RCC_WheelCollider>().camber = PlayerPrefs.GetInt(car_name + "r_camber");
 
 
 
-        if (PlayerPrefs.GetFloat(name + "f_sus_spring") == 0) { PlayerPrefs.SetFloat(name + "f_sus_spring", 35000); }
+
+
+        if (PlayerPrefs.GetFloat(car_name + "f_sus_spring") == 0) { PlayerPrefs.SetFloat(car_name + "f_sus_spring", 35000); }
         // JointSpring is a struct, so each collider receives a copy. Spring and damper both live
         // in fspring, which starts from the collider's own spring and is reassigned after each
         // change so the wheels carry both.
         fspring = car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring;
-        fspring.spring = PlayerPrefs.GetFloat(name + "f_sus_spring");
+        fspring.spring = PlayerPrefs.GetFloat(car_name + "f_sus_spring");
         car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = fspring;
         car.GetComponent<RCC_CarControllerV3>().FrontRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = fspring;
 
 
-        if (PlayerPrefs.GetFloat(name + "r_sus_spring") == 0) { PlayerPrefs.SetFloat(name + "r_sus_spring", 35000); }
+        if (PlayerPrefs.GetFloat(car_name + "r_sus_spring") == 0) { PlayerPrefs.SetFloat(car_name + "r_sus_spring", 35000); }
         rspring = car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring;
-        rspring.spring = PlayerPrefs.GetFloat(name + "r_sus_spring");
+        rspring.spring = PlayerPrefs.GetFloat(car_name + "r_sus_spring");
         car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = rspring;
         car.GetComponent<RCC_CarControllerV3>().RearRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = rspring;
 
 
-        if (PlayerPrefs.GetFloat(name + "f_sus_damper") == 0) { PlayerPrefs.SetFloat(name + "f_sus_damper", 4500); }
-        fspring.damper = PlayerPrefs.GetFloat(name + "f_sus_damper");
+        if (PlayerPrefs.GetFloat(car_name + "f_sus_damper") == 0) { PlayerPrefs.SetFloat(car_name + "f_sus_damper", 4500); }
+        fspring.damper = PlayerPrefs.GetFloat(car_name + "f_sus_damper");
         car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = fspring;
         car.GetComponent<RCC_CarControllerV3>().FrontRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = fspring;
 
 
-        if (PlayerPrefs.GetFloat(name + "r_sus_damper") == 0) { PlayerPrefs.SetFloat(name + "r_sus_damper", 4500); }
-        rspring.damper = PlayerPrefs.GetFloat(name + "r_sus_damper");
+        if (PlayerPrefs.GetFloat(car_name + "r_sus_damper") == 0) { PlayerPrefs.SetFloat(car_name + "r_sus_damper", 4500); }
+        rspring.damper = PlayerPrefs.GetFloat(car_name + "r_sus_damper");
         car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = rspring;
         car.GetComponent<RCC_CarControllerV3>().RearRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = rspring;
 

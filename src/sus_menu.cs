@@ -9,10 +9,10 @@ public class sus_menu : MonoBehaviour
 {
     public GameObject parent;
     /// <summary>
-    /// Set only in Start, so Start must run before any handler saves. Keys are this name followed
+    /// Set only in Start, so Start must run before any handler saves. Keys are this car_name followed
     /// by a suffix such as "f_camber".
     /// </summary>
-    string name;
+    string car_name;
 
 
 
@@ -31,56 +31,56 @@ public class sus_menu : MonoBehaviour
     public void Start()
     {
         car = parent.transform.GetChild(0).gameObject;
-        name = car.name;
+        car_name = car.name;
         // A stored 0 counts as unset and is replaced by the default. These are the same defaults
         // prefs uses: travel 0.135, spring 35000, damper 4500.
-        if (PlayerPrefs.GetFloat(name + "f_sus_distance") == 0) { PlayerPrefs.SetFloat(name + "f_sus_distance", 0.135f); }
-        car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionDistance = PlayerPrefs.GetFloat(name + "f_sus_distance");
-        car.GetComponent<RCC_CarControllerV3>().FrontRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionDistance = PlayerPrefs.GetFloat(name + "f_sus_distance");
+        if (PlayerPrefs.GetFloat(car_name + "f_sus_distance") == 0) { PlayerPrefs.SetFloat(car_name + "f_sus_distance", 0.135f); }
+        car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionDistance = PlayerPrefs.GetFloat(car_name + "f_sus_distance");
+        car.GetComponent<RCC_CarControllerV3>().FrontRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionDistance = PlayerPrefs.GetFloat(car_name + "f_sus_distance");
 
 
-        if (PlayerPrefs.GetFloat(name + "r_sus_distance") == 0) { PlayerPrefs.SetFloat(name + "r_sus_distance", 0.135f); }
-        car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionDistance = PlayerPrefs.GetFloat(name + "r_sus_distance");
-        car.GetComponent<RCC_CarControllerV3>().RearRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionDistance = PlayerPrefs.GetFloat(name + "r_sus_distance");
+        if (PlayerPrefs.GetFloat(car_name + "r_sus_distance") == 0) { PlayerPrefs.SetFloat(car_name + "r_sus_distance", 0.135f); }
+        car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionDistance = PlayerPrefs.GetFloat(car_name + "r_sus_distance");
+        car.GetComponent<RCC_CarControllerV3>().RearRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionDistance = PlayerPrefs.GetFloat(car_name + "r_sus_distance");
 
 
 
         // Camber has no default, so unset reads as 0.
-        car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<RCC_WheelCollider>().camber = PlayerPrefs.GetInt(name + "f_camber");
-        car.GetComponent<RCC_CarControllerV3>().FrontRightWheelCollider.gameObject.GetComponent<RCC_WheelCollider>().camber = PlayerPrefs.GetInt(name + "f_camber");
+        car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<RCC_WheelCollider>().camber = PlayerPrefs.GetInt(car_name + "f_camber");
+        car.GetComponent<RCC_CarControllerV3>().FrontRightWheelCollider.gameObject.GetComponent<RCC_WheelCollider>().camber = PlayerPrefs.GetInt(car_name + "f_camber");
 
-        car.GetComponent<RCC_CarControllerV3>().RearRightWheelCollider.gameObject.GetComponent<RCC_WheelCollider>().camber = PlayerPrefs.GetInt(name + "r_camber");
-        car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<RCC_WheelCollider>().camber = PlayerPrefs.GetInt(name + "r_camber");
-
-
+        car.GetComponent<RCC_CarControllerV3>().RearRightWheelCollider.gameObject.GetComponent<RCC_WheelCollider>().camber = PlayerPrefs.GetInt(car_name + "r_camber");
+        car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<RCC_WheelCollider>().camber = PlayerPrefs.GetInt(car_name + "r_camber");
 
 
 
-        if (PlayerPrefs.GetFloat(name + "f_sus_spring") == 0) { PlayerPrefs.SetFloat(name + "f_sus_spring", 35000); }
+
+
+        if (PlayerPrefs.GetFloat(car_name + "f_sus_spring") == 0) { PlayerPrefs.SetFloat(car_name + "f_sus_spring", 35000); }
         // Spring and damper share one JointSpring struct per axle. The collider gets a copy, so
         // the struct is assigned again after each part changes, and the handlers below keep
         // whatever the other part already holds. Both start from the collider's own spring.
         fspring = car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring;
-        fspring.spring = PlayerPrefs.GetFloat(name + "f_sus_spring");
+        fspring.spring = PlayerPrefs.GetFloat(car_name + "f_sus_spring");
         car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = fspring;
         car.GetComponent<RCC_CarControllerV3>().FrontRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = fspring;
 
 
-        if (PlayerPrefs.GetFloat(name + "r_sus_spring") == 0) { PlayerPrefs.SetFloat(name + "r_sus_spring", 35000); }
+        if (PlayerPrefs.GetFloat(car_name + "r_sus_spring") == 0) { PlayerPrefs.SetFloat(car_name + "r_sus_spring", 35000); }
         rspring = car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring;
-        rspring.spring = PlayerPrefs.GetFloat(name + "r_sus_spring");
+        rspring.spring = PlayerPrefs.GetFloat(car_name + "r_sus_spring");
         car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = rspring;
         car.GetComponent<RCC_CarControllerV3>().RearRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = rspring;
 
 
-        if (PlayerPrefs.GetFloat(name + "f_sus_damper") == 0) { PlayerPrefs.SetFloat(name + "f_sus_damper", 4500); }
-        fspring.damper = PlayerPrefs.GetFloat(name + "f_sus_damper");
+        if (PlayerPrefs.GetFloat(car_name + "f_sus_damper") == 0) { PlayerPrefs.SetFloat(car_name + "f_sus_damper", 4500); }
+        fspring.damper = PlayerPrefs.GetFloat(car_name + "f_sus_damper");
         car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = fspring;
         car.GetComponent<RCC_CarControllerV3>().FrontRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = fspring;
 
 
-        if (PlayerPrefs.GetFloat(name + "r_sus_damper") == 0) { PlayerPrefs.SetFloat(name + "r_sus_damper", 4500); }
-        rspring.damper = PlayerPrefs.GetFloat(name + "r_sus_damper");
+        if (PlayerPrefs.GetFloat(car_name + "r_sus_damper") == 0) { PlayerPrefs.SetFloat(car_name + "r_sus_damper", 4500); }
+        rspring.damper = PlayerPrefs.GetFloat(car_name + "r_sus_damper");
         car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = rspring;
         car.GetComponent<RCC_CarControllerV3>().RearRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = rspring;
 
@@ -89,14 +89,14 @@ public class sus_menu : MonoBehaviour
         // Sliders are set after the defaults are written, so they show the values in use. Setting
         // Slider.value clamps it to the slider's range and raises onValueChanged when the value
         // changes, so any handler wired to that event runs here.
-        fdis.GetComponent<Slider>().value = PlayerPrefs.GetFloat(name + "f_sus_distance");
-        rdis.GetComponent<Slider>().value = PlayerPrefs.GetFloat(name + "r_sus_distance");
-        fcam.GetComponent<Slider>().value = PlayerPrefs.GetInt(name + "f_camber");
-        rcam.GetComponent<Slider>().value = PlayerPrefs.GetInt(name + "r_camber");
-        FrontSpringSlider.GetComponent<Slider>().value = PlayerPrefs.GetFloat(name + "f_sus_spring");
-        RearSpringSlider.GetComponent<Slider>().value = PlayerPrefs.GetFloat(name + "r_sus_spring");
-        fdam.GetComponent<Slider>().value = PlayerPrefs.GetFloat(name + "f_sus_damper");
-        rdam.GetComponent<Slider>().value = PlayerPrefs.GetFloat(name + "r_sus_damper");
+        fdis.GetComponent<Slider>().value = PlayerPrefs.GetFloat(car_name + "f_sus_distance");
+        rdis.GetComponent<Slider>().value = PlayerPrefs.GetFloat(car_name + "r_sus_distance");
+        fcam.GetComponent<Slider>().value = PlayerPrefs.GetInt(car_name + "f_camber");
+        rcam.GetComponent<Slider>().value = PlayerPrefs.GetInt(car_name + "r_camber");
+        FrontSpringSlider.GetComponent<Slider>().value = PlayerPrefs.GetFloat(car_name + "f_sus_spring");
+        RearSpringSlider.GetComponent<Slider>().value = PlayerPrefs.GetFloat(car_name + "r_sus_spring");
+        fdam.GetComponent<Slider>().value = PlayerPrefs.GetFloat(car_name + "f_sus_damper");
+        rdam.GetComponent<Slider>().value = PlayerPrefs.GetFloat(car_name + "r_sus_damper");
 
     }
 
@@ -110,7 +110,7 @@ public class sus_menu : MonoBehaviour
         car = parent.transform.GetChild(0).gameObject;
         car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionDistance = fdis.GetComponent<Slider>().value;
         car.GetComponent<RCC_CarControllerV3>().FrontRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionDistance = fdis.GetComponent<Slider>().value;
-        PlayerPrefs.SetFloat(name + "f_sus_distance", fdis.GetComponent<Slider>().value);
+        PlayerPrefs.SetFloat(car_name + "f_sus_distance", fdis.GetComponent<Slider>().value);
     }
 
 
@@ -121,7 +121,7 @@ public class sus_menu : MonoBehaviour
         car = parent.transform.GetChild(0).gameObject;
         car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionDistance = rdis.GetComponent<Slider>().value;
         car.GetComponent<RCC_CarControllerV3>().RearRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionDistance = rdis.GetComponent<Slider>().value;
-        PlayerPrefs.SetFloat(name + "r_sus_distance", rdis.GetComponent<Slider>().value);
+        PlayerPrefs.SetFloat(car_name + "r_sus_distance", rdis.GetComponent<Slider>().value);
     }
 
 
@@ -137,7 +137,7 @@ public class sus_menu : MonoBehaviour
 
         // The colliders get the full slider value, but the int cast truncates toward zero for
         // saving. For example, 2.7 applies 2.7 and saves 2, and -2.7 saves -2.
-        PlayerPrefs.SetInt(name + "f_camber", (int)fcam.GetComponent<Slider>().value);
+        PlayerPrefs.SetInt(car_name + "f_camber", (int)fcam.GetComponent<Slider>().value);
 
 
     }
@@ -149,7 +149,7 @@ public class sus_menu : MonoBehaviour
         car = parent.transform.GetChild(0).gameObject;
         car.GetComponent<RCC_CarControllerV3>().RearRightWheelCollider.gameObject.GetComponent<RCC_WheelCollider>().camber = rcam.GetComponent<Slider>().value;
         car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<RCC_WheelCollider>().camber = rcam.GetComponent<Slider>().value;
-        PlayerPrefs.SetInt(name + "r_camber", (int)rcam.GetComponent<Slider>().value);
+        PlayerPrefs.SetInt(car_name + "r_camber", (int)rcam.GetComponent<Slider>().value);
 
 
     }
@@ -167,7 +167,7 @@ public class sus_menu : MonoBehaviour
         fspring.spring = FrontSpringSlider.GetComponent<Slider>().value;
         car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = fspring;
         car.GetComponent<RCC_CarControllerV3>().FrontRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = fspring;
-        PlayerPrefs.SetFloat(name + "f_sus_spring", FrontSpringSlider.GetComponent<Slider>().value);
+        PlayerPrefs.SetFloat(car_name + "f_sus_spring", FrontSpringSlider.GetComponent<Slider>().value);
 
     }
 
@@ -180,7 +180,7 @@ public class sus_menu : MonoBehaviour
         rspring.spring = RearSpringSlider.GetComponent<Slider>().value;
         car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = rspring;
         car.GetComponent<RCC_CarControllerV3>().RearRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = rspring;
-        PlayerPrefs.SetFloat(name + "r_sus_spring", RearSpringSlider.GetComponent<Slider>().value);
+        PlayerPrefs.SetFloat(car_name + "r_sus_spring", RearSpringSlider.GetComponent<Slider>().value);
 
     }
 
@@ -192,7 +192,7 @@ public class sus_menu : MonoBehaviour
         fspring.damper = fdam.GetComponent<Slider>().value;
         car.GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = fspring;
         car.GetComponent<RCC_CarControllerV3>().FrontRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = fspring;
-        PlayerPrefs.SetFloat(name + "f_sus_damper", fdam.GetComponent<Slider>().value);
+        PlayerPrefs.SetFloat(car_name + "f_sus_damper", fdam.GetComponent<Slider>().value);
 
     }
 
@@ -204,7 +204,7 @@ public class sus_menu : MonoBehaviour
         rspring.damper = rdam.GetComponent<Slider>().value;
         car.GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = rspring;
         car.GetComponent<RCC_CarControllerV3>().RearRightWheelCollider.gameObject.GetComponent<WheelCollider>().suspensionSpring = rspring;
-        PlayerPrefs.SetFloat(name + "r_sus_damper", rdam.GetComponent<Slider>().value);
+        PlayerPrefs.SetFloat(car_name + "r_sus_damper", rdam.GetComponent<Slider>().value);
 
     }
 

@@ -9,11 +9,11 @@ public class tire_ins : MonoBehaviour
     public GameObject tires;
     private GameObject tire;
     public int index;
-    private string name;
+    private string wheel_name;
     public GameObject parent;
     void Start()
     {
-        name = gameObject.name;
+        wheel_name = gameObject.name;
         index = PlayerPrefs.GetInt("tire_index");
         Quaternion rotation = gameObject.transform.rotation;
         tire = Instantiate(tires.GetComponent<tires>().tire[index], transform.position,rotation);
@@ -100,7 +100,7 @@ public class tire_ins : MonoBehaviour
     /// </summary>
     private void rotatetire()
     {
-        if(name == "br" ||name == "fr")
+        if(wheel_name == "br" ||wheel_name == "fr")
         {
             tire.transform.Rotate(0f, 180f, 0f);
         }
