@@ -13,10 +13,10 @@ public class launch : MonoBehaviour {
 
 
 	/// <summary>
-	/// a latches the first press. x, z and t mark the 100, 200 and 250 phases in turn, and y = 1
-	/// ends timing until reset.
+	/// pressed latches the first press. to_100, to_200 and to_250 mark the phases in turn, and
+	/// finished = 1 ends timing until reset.
 	/// </summary>
-	private int x, y, z, t, a;
+	private int to_100, finished, to_200, to_250, pressed;
 	private GameObject car;
 	public GameObject text1;
 
@@ -35,13 +35,12 @@ public class launch : MonoBehaviour {
 		image2.SetActive (false);
 		image3.SetActive (false);
 		time = 0f;
-		y = 0;
 
-		x = 0;
-		y = 0;
-		z = 0;
-		t = 0;
-		a = 0;
+		to_100 = 0;
+		finished = 0;
+		to_200 = 0;
+		to_250 = 0;
+		pressed = 0;
 		text1.GetComponent<Text> ().color = aa;
 		text2.GetComponent<Text> ().color = aa;
 		text3.GetComponent<Text> ().color = aa;
@@ -56,15 +55,15 @@ public class launch : MonoBehaviour {
 	/// </summary>
 	void FixedUpdate () {
 		car=parent.transform.GetChild(0).gameObject;
-		if (y==0){
-			if (a==0 && button.GetComponent<RCC_UIController> ().pressing == true)
+		if (finished==0){
+			if (pressed==0 && button.GetComponent<RCC_UIController> ().pressing == true)
 			{
 
-				x = 1;
-				a = 1;
+				to_100 = 1;
+				pressed = 1;
 			}
 
-			if (x == 1 && y==0) {
+			if (to_100 == 1 && finished==0) {
 				
 
 				time += Time.fixedDeltaTime;
@@ -77,14 +76,14 @@ public class launch : MonoBehaviour {
 					text1.GetComponent<Text>().text = "0-100   "+time.ToString();
 						text1.GetComponent<Text> ().color = Color.red;
 						text1.GetComponent<fade> ().fading ();
-						x = 0; z = 1;
+						to_100 = 0; to_200 = 1;
 						
 					}
 					image1.SetActive (true);
 					image2.SetActive (false);
 					image3.SetActive (false);
 			} 
-			else if(z==1 && y==0) {
+			else if(to_200==1 && finished==0) {
 				
 				
 				time += Time.fixedDeltaTime;
@@ -94,13 +93,13 @@ public class launch : MonoBehaviour {
 					text2.GetComponent<Text>().text = "0-200   " + time.ToString();
 					text2.GetComponent<Text> ().color = Color.red;
 					text2.GetComponent<fade> ().fading ();
-					z =0; t =1;
+					to_200 =0; to_250 =1;
 				}
 					image1.SetActive (false);
 					image2.SetActive (true);
 					image3.SetActive (false);
 			} 
-			else if(t==1 && y==0) {
+			else if(to_250==1 && finished==0) {
 					image1.SetActive (false);
 					image2.SetActive (false);
 					image3.SetActive (true);
@@ -114,7 +113,7 @@ public class launch : MonoBehaviour {
 					image1.SetActive (false);
 					image2.SetActive (false);
 					image3.SetActive (false);
-					t = 0;y = 1;
+					to_250 = 0;finished = 1;
 				}
 			}
 		}
