@@ -20,9 +20,9 @@ public class restart_level : MonoBehaviour
     /// Runs every physics step while a Player-tagged collider stays inside, and reloads the current
     /// scene.
     /// </summary>
-    private void OnTriggerStay(Collider xx)
+    private void OnTriggerStay(Collider other)
     {
-        if (xx.gameObject.tag == "Player")
+        if (other.gameObject.tag == "Player")
         {
 
             SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);

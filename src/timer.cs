@@ -10,7 +10,7 @@ public class timer : MonoBehaviour
     public GameObject timerWarning;
     public int driftgoal;
     public GameObject timetext;
-    private int useless=0;
+    private int drift_stopped=0;
     public GameObject lab;
     private int time=0;
     private bool driftmode2 = false;
@@ -53,11 +53,11 @@ public class timer : MonoBehaviour
             sec--;
             time = 0;
         }
-        // useless makes the drifting stop run only once when the clock reaches 0:00.
-        if (min==0&&sec==0 && useless==0)
+        // drift_stopped makes the drifting stop run only once when the clock reaches 0:00.
+        if (min==0&&sec==0 && drift_stopped==0)
         {
             lab.GetComponent<lap>().canvas.GetComponent<DriftManager>().isDrifting = false;
-            useless = 1;
+            drift_stopped = 1;
         }
         // A negative sec borrows a minute, e.g. 1:-1 becomes 0:59; going below 0:00 ends the lap
         // in time mode.

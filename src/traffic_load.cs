@@ -13,13 +13,13 @@ public class traffic_load : MonoBehaviour
         if (PlayerPrefs.GetInt("traffic") == 0)
         {
             WaypointRoot.SetActive(false);
-            asd();
+            hide_traffic();
         }
 
 
     }
 
-    void asd()
+    void hide_traffic()
     {
 
         traf.SetActive(false);
