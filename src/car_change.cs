@@ -23,17 +23,15 @@ public class car_change : MonoBehaviour
     public void change_car()
     {
         // Requires "parent" to have a child. If it has none, GetChild throws.
-        Transform aa = parent.transform.GetChild(0);
+        Transform old_car = parent.transform.GetChild(0);
 
         // Destroy only takes effect at the end of the frame. The old car is detached first so the
         // new one becomes child 0 straight away.
-        aa.transform.parent = null;
-        Destroy(aa.gameObject);
+        old_car.parent = null;
+        Destroy(old_car.gameObject);
 
 
-        Quaternion myQuaternion = ins_point.gameObject.transform.rotation;
-
-        GameObject car = Instantiate(cars[index], ins_point.transform.position, myQuaternion);
+        GameObject car = Instantiate(cars[index], ins_point.transform.position, ins_point.transform.rotation);
         car.transform.parent = parent.transform;
 
         // The index is not range-checked. An index outside cars throws before this save.

@@ -8,9 +8,6 @@ using UnityEngine.UI;
 /// </summary>
 public class chapter : MonoBehaviour{
 
-	public chapter(){
-	}
-
 	public void decision (){
 		switch (PlayerPrefs.GetInt ("chapter")) {
 

@@ -119,7 +119,7 @@ public class engine_menu : MonoBehaviour {
 	public void change_count(){
 		PlayerPrefs.SetInt ("count", (int)count.GetComponent<Slider>().value);
 		count_text.GetComponent<Text> ().text = "Gear Count :::"+count.GetComponent<Slider> ().value.ToString ();
-		count_text.gameObject.SetActive (true);
+		count_text.SetActive (true);
 		count_text.GetComponent<fade> ().fading ();
 		parent.transform.GetChild (0).GetComponent<RCC_CarControllerV3> ().totalGears = PlayerPrefs.GetInt ("count");
 		parent.transform.GetChild (0).GetComponent<RCC_CarControllerV3> ().TorqueCurve ();

@@ -9,7 +9,7 @@ public class exhaush_disable : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if (x < 65) {
-			GameObject.Find ("RCCExhaustFlame").gameObject.GetComponent<Light> ().enabled = false;
+			GameObject.Find ("RCCExhaustFlame").GetComponent<Light> ().enabled = false;
 			x++;
 		}
 	}

@@ -19,7 +19,7 @@ public class smokecolor_save : MonoBehaviour
     void OnLevelWasLoaded(int level)
     {
         color = color_material.color;
-        parent = GameObject.Find("parent").gameObject;
+        parent = GameObject.Find("parent");
         x = 0;
     }
 

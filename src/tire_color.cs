@@ -18,8 +18,6 @@ public class tire_color : MonoBehaviour
             .gameObject.
             GetComponent<RCC_CarControllerV3>()
             .FrontLeftWheelTransform
-            .gameObject
-            .transform
             .GetChild(0)
             .gameObject
             .GetComponent<tire_color>()

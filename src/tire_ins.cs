@@ -15,8 +15,7 @@ public class tire_ins : MonoBehaviour
     {
         wheel_name = gameObject.name;
         index = PlayerPrefs.GetInt("tire_index");
-        Quaternion rotation = gameObject.transform.rotation;
-        tire = Instantiate(tires.GetComponent<tires>().tire[index], transform.position,rotation);
+        tire = Instantiate(tires.GetComponent<tires>().tire[index], transform.position,transform.rotation);
         tire.transform.parent = gameObject.transform;
         rotatetire();
     }
@@ -56,8 +55,7 @@ public class tire_ins : MonoBehaviour
         {
             index = 0;
         }
-        Quaternion rotation = gameObject.transform.rotation;
-        tire = Instantiate(tires.GetComponent<tires>().tire[index], transform.position,rotation);
+        tire = Instantiate(tires.GetComponent<tires>().tire[index], transform.position,transform.rotation);
         tire.transform.parent = gameObject.transform;
         rotatetire();
         PlayerPrefs.SetInt("tire_index", index);
@@ -78,8 +76,7 @@ public class tire_ins : MonoBehaviour
         {
             index = tires.GetComponent<tires>().tire.Length-1;
         }
-        Quaternion rotation = gameObject.transform.rotation;
-        tire = Instantiate(tires.GetComponent<tires>().tire[index], transform.position,rotation);
+        tire = Instantiate(tires.GetComponent<tires>().tire[index], transform.position,transform.rotation);
         tire.transform.parent = gameObject.transform;
         rotatetire();
         PlayerPrefs.SetInt("tire_index", index);

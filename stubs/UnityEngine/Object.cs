@@ -49,8 +49,6 @@ namespace UnityEngine
             Engine.Join(this);
         }
 
-        public GameObject gameObject { get { return this; } }
-
         public bool activeSelf { get { return active; } }
 
         public bool activeInHierarchy
