@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 1 to 28: scene 0, the menu and garage.
+/// Scene 0, the menu and garage.
 /// </summary>
 public class MenuTests : Scenes
 {

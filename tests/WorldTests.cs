@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 29 to 37: scene 1, the world, reached from the menu.
+/// Scene 1, the world, reached from the menu.
 /// </summary>
 public class WorldTests : Scenes
 {
