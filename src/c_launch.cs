@@ -20,7 +20,7 @@ public class c_launch : MonoBehaviour
 
 
 
-    int x=0;
+    int frames=0;
 
 
 
@@ -50,9 +50,9 @@ public class c_launch : MonoBehaviour
 
     {
 
-        // The x counter stops after 61 frames (0 to 60). It is never reset, so reopening the menu
+        // The counter stops after 61 frames (0 to 60). It is never reset, so reopening the menu
         // later does not reapply anything.
-        if (PlayerPrefs.GetInt("create_menu") == 1 && x<61)
+        if (PlayerPrefs.GetInt("create_menu") == 1 && frames<61)
         {
             // After each group of settings the torque curve is rebuilt, so changes to gears and
             // RPM reach the car controller.
@@ -64,7 +64,7 @@ public class c_launch : MonoBehaviour
             parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>().TorqueCurve();
             apply_steering_aids();
             parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>().TorqueCurve();
-            x++;
+            frames++;
         }
 
 

@@ -5,12 +5,12 @@ using UnityEngine;
 /// frame.
 /// </summary>
 public class exhaush_disable : MonoBehaviour {
-	private int x;
+	private int frames;
 	// Update is called once per frame
 	void Update () {
-		if (x < 65) {
+		if (frames < 65) {
 			GameObject.Find ("RCCExhaustFlame").GetComponent<Light> ().enabled = false;
-			x++;
+			frames++;
 		}
 	}
 }

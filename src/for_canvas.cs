@@ -20,7 +20,7 @@ public class for_canvas : MonoBehaviour
 
 
 
-    int x=0;
+    int frames=0;
 
 
 
@@ -32,13 +32,13 @@ public class for_canvas : MonoBehaviour
 
 
 
-        if(x<61)
+        if(frames<61)
         {
             // Repeated over several frames, probably so that a car that appears after the first
             // frame also gets picked up.
             canvas.GetComponent<RCC_DashboardInputs>().currentCarController = parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>();
 
-            x++;
+            frames++;
         }
 
 

@@ -16,9 +16,9 @@ public class prefs : MonoBehaviour
     JointSpring fspring;
     JointSpring rspring;
     /// <summary>
-    /// Counts apply passes. Update stops after 61 passes, with x going from 0 through 60.
+    /// Counts apply passes. Update stops after 61 passes, with frames going from 0 through 60.
     /// </summary>
-    int x = 0;
+    int frames = 0;
     RCC_CarControllerV3.WheelType wheeltype;
 
 
@@ -37,9 +37,9 @@ public class prefs : MonoBehaviour
     void Update()
     {
 
-        // While create_menu is 0, every frame reapplies all settings until x reaches 61.
+        // While create_menu is 0, every frame reapplies all settings until frames reaches 61.
         // TorqueCurve is re-run after each group, so it runs on the latest values.
-        if (PlayerPrefs.GetInt("create_menu") == 0 && x < 61)
+        if (PlayerPrefs.GetInt("create_menu") == 0 && frames < 61)
         {
 
             apply_suspension();
@@ -50,7 +50,7 @@ public class prefs : MonoBehaviour
             parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>().TorqueCurve();
             apply_steering_aids();
             parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>().TorqueCurve();
-            x++;
+            frames++;
 
 
 

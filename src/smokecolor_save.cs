@@ -10,7 +10,7 @@ public class smokecolor_save : MonoBehaviour
     public GameObject parent;
     public Color color;
     public Material color_material;
-    int x=0;
+    int frames=0;
 
     /// <summary>
     /// Re-reads the colour and re-finds "parent" after a scene load, since the old reference
@@ -20,7 +20,7 @@ public class smokecolor_save : MonoBehaviour
     {
         color = color_material.color;
         parent = GameObject.Find("parent");
-        x = 0;
+        frames = 0;
     }
 
     void Start()
@@ -36,13 +36,13 @@ public class smokecolor_save : MonoBehaviour
     {
         // Applies the colour for 30 frames, long enough for the car under parent to exist; a load,
         // a new car or a new colour starts them again.
-        if(x < 30)
+        if(frames < 30)
         {
             parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>().FrontLeftWheelCollider.transform.GetChild(0).GetComponent<ParticleSystem>().startColor = color;
             parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>().FrontRightWheelCollider.transform.GetChild(0).GetComponent<ParticleSystem>().startColor = color;
             parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>().RearLeftWheelCollider.transform.GetChild(0).GetComponent<ParticleSystem>().startColor = color;
             parent.transform.GetChild(0).GetComponent<RCC_CarControllerV3>().RearRightWheelCollider.transform.GetChild(0).GetComponent<ParticleSystem>().startColor = color;
-            x++;
+            frames++;
         }
     }
 
@@ -50,7 +50,7 @@ public class smokecolor_save : MonoBehaviour
     {
         color = color_material.color;
         car = parent.transform.GetChild(0).gameObject;
-        x = 0;
+        frames = 0;
     }
 
     public void changecolor()
@@ -59,7 +59,7 @@ public class smokecolor_save : MonoBehaviour
         // used.
         color_material.color = Random.ColorHSV();
         color = color_material.color;
-        x = 0;
+        frames = 0;
 
 
 
