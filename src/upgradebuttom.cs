@@ -10,7 +10,7 @@ public class upgradebuttom : MonoBehaviour
     public GameObject step1;
     public GameObject step2;
     public GameObject step3;
-    float index;
+    float inertia;
     // Start is called before the first frame update
     void Start()
     {
@@ -25,77 +25,77 @@ public class upgradebuttom : MonoBehaviour
 
     public void SetPower()
     {
-        // Reloads index for the current car first, since the car under parent can change between
+        // Reloads inertia for the current car first, since the car under parent can change between
         // presses.
         check();
         if (parent.transform.GetChild(0).gameObject.name == "1-m3(Clone)")
         {
             // Step limit: 1.99 + 0.33 is not below 2, so at most three buys (1, 1.33, 1.66, 1.99).
-            if (index + 0.33 < 2.0 &&PlayerPrefs.GetInt("coin")>=250)
+            if (inertia + 0.33 < 2.0 &&PlayerPrefs.GetInt("coin")>=250)
             {
-                index = index + 0.33f;
+                inertia = inertia + 0.33f;
                 // Saved as the amount above the base 1, so an unset key (0) means no upgrade.
-                PlayerPrefs.SetFloat("update-1-m3", index - 1f);
+                PlayerPrefs.SetFloat("update-1-m3", inertia - 1f);
                 PlayerPrefs.SetInt("coin", PlayerPrefs.GetInt("coin") - 250);
                 check();
             }
         }
         else if (parent.transform.GetChild(0).gameObject.name == "2-m3(Clone)")
         {
-            if (index + 0.33 < 2.0 && PlayerPrefs.GetInt("coin") >= 250)
+            if (inertia + 0.33 < 2.0 && PlayerPrefs.GetInt("coin") >= 250)
             {
-                index = index + 0.33f;
-                PlayerPrefs.SetFloat("update-2-m3", index - 1f);
+                inertia = inertia + 0.33f;
+                PlayerPrefs.SetFloat("update-2-m3", inertia - 1f);
                 PlayerPrefs.SetInt("coin", PlayerPrefs.GetInt("coin") - 250);
                 check();
             }
         }
         else if (parent.transform.GetChild(0).gameObject.name == "3-m3(Clone)")
         {
-            if (index + 0.33 < 2.0 && PlayerPrefs.GetInt("coin") >= 250)
+            if (inertia + 0.33 < 2.0 && PlayerPrefs.GetInt("coin") >= 250)
             {
-                index = index + 0.33f;
-                PlayerPrefs.SetFloat("update-3-m3", index - 1f);
+                inertia = inertia + 0.33f;
+                PlayerPrefs.SetFloat("update-3-m3", inertia - 1f);
                 PlayerPrefs.SetInt("coin", PlayerPrefs.GetInt("coin") - 250);
                 check();
             }
         }
         else if (parent.transform.GetChild(0).gameObject.name == "5-m4(Clone)")
         {
-            if (index + 0.33 < 2.0 && PlayerPrefs.GetInt("coin") >= 250)
+            if (inertia + 0.33 < 2.0 && PlayerPrefs.GetInt("coin") >= 250)
             {
-                index = index + 0.33f;
-                PlayerPrefs.SetFloat("update-5-m4", index - 1f);
+                inertia = inertia + 0.33f;
+                PlayerPrefs.SetFloat("update-5-m4", inertia - 1f);
                 PlayerPrefs.SetInt("coin", PlayerPrefs.GetInt("coin") - 250);
                 check();
             }
         }
         else if (parent.transform.GetChild(0).gameObject.name == "6-m5(Clone)")
         {
-            if (index + 0.33 < 2.0 && PlayerPrefs.GetInt("coin") >= 250)
+            if (inertia + 0.33 < 2.0 && PlayerPrefs.GetInt("coin") >= 250)
             {
-                index = index + 0.33f;
-                PlayerPrefs.SetFloat("update-6-m5", index - 1f);
+                inertia = inertia + 0.33f;
+                PlayerPrefs.SetFloat("update-6-m5", inertia - 1f);
                 PlayerPrefs.SetInt("coin", PlayerPrefs.GetInt("coin") - 250);
                 check();
             }
         }
         else if (parent.transform.GetChild(0).gameObject.name == "7-m5(Clone)")
         {
-            if (index + 0.33 < 2.0 && PlayerPrefs.GetInt("coin") >= 250)
+            if (inertia + 0.33 < 2.0 && PlayerPrefs.GetInt("coin") >= 250)
             {
-                index = index + 0.33f;
-                PlayerPrefs.SetFloat("update-7-m5", index - 1f);
+                inertia = inertia + 0.33f;
+                PlayerPrefs.SetFloat("update-7-m5", inertia - 1f);
                 PlayerPrefs.SetInt("coin", PlayerPrefs.GetInt("coin") - 250);
                 check();
             }
         }
         else if (parent.transform.GetChild(0).gameObject.name == "16-z4(Clone)")
         {
-            if (index + 0.33 < 2.0 && PlayerPrefs.GetInt("coin") >= 250)
+            if (inertia + 0.33 < 2.0 && PlayerPrefs.GetInt("coin") >= 250)
             {
-                index = index + 0.33f;
-                PlayerPrefs.SetFloat("update-16-z4", index - 1f);
+                inertia = inertia + 0.33f;
+                PlayerPrefs.SetFloat("update-16-z4", inertia - 1f);
                 PlayerPrefs.SetInt("coin", PlayerPrefs.GetInt("coin") - 250);
                 check();
             }
@@ -109,42 +109,42 @@ public class upgradebuttom : MonoBehaviour
     {
         if (parent.transform.GetChild(0).gameObject.name == "1-m3(Clone)")
         {
-            index = PlayerPrefs.GetFloat("update-1-m3") + 1f;
-            parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>().engineInertia = index;
+            inertia = PlayerPrefs.GetFloat("update-1-m3") + 1f;
+            parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>().engineInertia = inertia;
         }
         else if (parent.transform.GetChild(0).gameObject.name == "2-m3(Clone)")
         {
-            index = PlayerPrefs.GetFloat("update-2-m3") + 1f;
-            parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>().engineInertia = index;
+            inertia = PlayerPrefs.GetFloat("update-2-m3") + 1f;
+            parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>().engineInertia = inertia;
         }
         else if (parent.transform.GetChild(0).gameObject.name == "3-m3(Clone)")
         {
-            index = PlayerPrefs.GetFloat("update-3-m3") + 1f;
-            parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>().engineInertia = index;
+            inertia = PlayerPrefs.GetFloat("update-3-m3") + 1f;
+            parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>().engineInertia = inertia;
         }
         else if (parent.transform.GetChild(0).gameObject.name == "5-m4(Clone)")
         {
-            index = PlayerPrefs.GetFloat("update-5-m4") + 1f;
-            parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>().engineInertia = index;
+            inertia = PlayerPrefs.GetFloat("update-5-m4") + 1f;
+            parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>().engineInertia = inertia;
         }
         else if (parent.transform.GetChild(0).gameObject.name == "6-m5(Clone)")
         {
-            index = PlayerPrefs.GetFloat("update-6-m5") + 1f;
-            parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>().engineInertia = index;
+            inertia = PlayerPrefs.GetFloat("update-6-m5") + 1f;
+            parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>().engineInertia = inertia;
         }
         else if (parent.transform.GetChild(0).gameObject.name == "7-m5(Clone)")
         {
-            index = PlayerPrefs.GetFloat("update-7-m5") + 1f;
-            parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>().engineInertia = index;
+            inertia = PlayerPrefs.GetFloat("update-7-m5") + 1f;
+            parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>().engineInertia = inertia;
         }
         else if (parent.transform.GetChild(0).gameObject.name == "16-z4(Clone)")
         {
-            index = PlayerPrefs.GetFloat("update-16-z4") + 1f;
-            parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>().engineInertia = index;
+            inertia = PlayerPrefs.GetFloat("update-16-z4") + 1f;
+            parent.transform.GetChild(0).gameObject.GetComponent<RCC_CarControllerV3>().engineInertia = inertia;
         }
         // The ranges tolerate float drift from repeated +0.33f; a value outside all of them
         // changes no icon.
-        if (index >= 1&& index<=1.2f)
+        if (inertia >= 1&& inertia<=1.2f)
         {
             Debug.Log("1");
             step1.SetActive(false);
@@ -152,7 +152,7 @@ public class upgradebuttom : MonoBehaviour
             step3.SetActive(false);
         }
 
-        if (index >= 1.33f&& index <= 1.45f)
+        if (inertia >= 1.33f&& inertia <= 1.45f)
         {
             Debug.Log("2");
 
@@ -161,7 +161,7 @@ public class upgradebuttom : MonoBehaviour
             step3.SetActive(false);
         }
 
-        if (index >= 1.66f&& index <= 1.8f)
+        if (inertia >= 1.66f&& inertia <= 1.8f)
         {
             Debug.Log("3");
 
@@ -170,7 +170,7 @@ public class upgradebuttom : MonoBehaviour
             step3.SetActive(false);
         }
 
-        if (index >= 1.99f&& index <= 2f)
+        if (inertia >= 1.99f&& inertia <= 2f)
         {
             Debug.Log("4");
 
